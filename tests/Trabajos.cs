@@ -20,8 +20,10 @@ public class Trabajos : Partida
 	public void ListaDeNivelesAbreSoloLosNivelesPasados()
 	{
 		PlayerPrefs.SetInt("Niveles Pasados", 3);
+		PlayerPrefs.SetInt("SegundosN4", 7);
 		Abrir("Menu Niveles");
 		Tocar("(280,288");
+		Assert.Matches(@"\(En bandeja de plata\)\.+0'7''0'''", Pantalla);
 		Assert.Matches(@"\(Entubando\)\.+0'0''0'''", Pantalla);
 		Tocar("Nivel 5:");
 		Assert.Equal(0, Application.loadedLevel);

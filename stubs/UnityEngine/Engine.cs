@@ -58,9 +58,9 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Objects.ToArray().SelectMany(o => o.GetComponents<MonoBehaviour>()))
 			{
 				if (!b.enabled || !Objects.Contains(b.gameObject) || !b.gameObject.components.Contains(b)) continue;
-				if (!b.iniciado)
+				if (!b.started)
 				{
-					b.iniciado = true;
+					b.started = true;
 					Call(b, "Start");
 				}
 				Call(b, message);

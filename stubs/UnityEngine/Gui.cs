@@ -28,13 +28,11 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, string text, GUIStyle style) => Button(position, text);
 
-		public static bool RepeatButton(Rect position, string text)
+		public static bool RepeatButton(Rect position, string text, GUIStyle style)
 		{
 			Draw("[" + ++button + "] hold", position, text);
 			return Engine.Hold == button;
 		}
-
-		public static bool RepeatButton(Rect position, string text, GUIStyle style) => RepeatButton(position, text);
 	}
 
 	public class GUISkin : Object

@@ -86,7 +86,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		internal bool iniciado;
+		internal bool started;
 	}
 
 	/// <summary>Position and rotation relative to a parent that the child follows.</summary>
