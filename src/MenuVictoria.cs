@@ -51,17 +51,20 @@ public class MenuVictoria : MonoBehaviour {
 		if(GUI.Button(botonSiguiente, "Siguiente")){
 			audio.PlayOneShot(audioBoton, 1);
 			Application.LoadLevel(nombreNivelSiguiente);
+			Time.timeScale=1;
 			
 		}
 		
 		if(GUI.Button(botonReintentar, "Reintentar ")){
 			audio.PlayOneShot(audioBoton, 1);
 			Application.LoadLevel(nombreNivel);
+			Time.timeScale=1;
 		}
 		
 		if(GUI.Button(botonSeleccionNivel, "Niveles")){
 			audio.PlayOneShot(audioBoton, 1);
 			Application.LoadLevel("Menu Niveles");
+			Time.timeScale=1;
 		}
 	
 	}

@@ -210,6 +210,7 @@ public class Trabajos : Partida
 		Assert.Equal(reloj.milesima, PlayerPrefs.GetInt("MilesimasN9"));
 		Tocar("Siguiente");
 		Assert.Equal(10, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
