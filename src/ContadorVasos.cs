@@ -102,8 +102,11 @@ public class ContadorVasos : MonoBehaviour
 			// the win menu stays open.
 			Time.timeScale = 0;
 			
-			// Stores the highest level index reached, from 1 to 10 according to the checks above.
-			PlayerPrefs.SetInt ("Niveles Pasados", numeroNivelPasado );
+			// Stores the highest level index reached, from 1 to 10, this one or one saved before.
+			if (PlayerPrefs.GetInt ("Niveles Pasados") < numeroNivelPasado)
+			{
+				PlayerPrefs.SetInt ("Niveles Pasados", numeroNivelPasado );
+			}
 			
 			GameObject.Find ("Player").GetComponent<BotonRotacion>().enabled=false;
 			

@@ -182,6 +182,7 @@ public class Trabajos : Partida
 	[Fact]
 	public void ServirCadaMesaYLaUltimaAbreLaVictoria()
 	{
+		PlayerPrefs.SetInt("Niveles Pasados", 8);
 		Iniciar("Escena 6");
 		Mover("Bandeja", 0, 1.5f, 12);
 		Assert.Null(GameObject.Find("Vaso 1"));
@@ -193,7 +194,7 @@ public class Trabajos : Partida
 		Assert.True(Script<MenuVictoria>("Elementos de pantalla").enabled);
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(Script<BotonRotacion>("Player").enabled);
-		Assert.Equal(6, PlayerPrefs.GetInt("Niveles Pasados"));
+		Assert.Equal(8, PlayerPrefs.GetInt("Niveles Pasados"));
 	}
 
 	[Fact]
