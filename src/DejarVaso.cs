@@ -16,43 +16,40 @@ public class DejarVaso : MonoBehaviour
 	
 	void OnTriggerEnter(Collider infoCollider)
 	{
-		// The tags are checked independently. One collider matches at most one tag, so each entry
-		// decrements the counter once.
-		if (infoCollider.gameObject.tag == "Mesa1")
+		// The tags are checked independently. One collider matches at most one tag, and a table
+		// counts only while its glass is still there, so each table decrements the counter once.
+		if (infoCollider.gameObject.tag == "Mesa1" && GameObject.Find (nombreVasoDestruir1) != null)
 		{
-			// Find needs an exact name. If the glass is already gone, Destroy receives null and
-			// the counter still drops.
+			// Find needs an exact name.
 			Destroy (GameObject.Find (nombreVasoDestruir1));
-			// A second entry into the same table decrements again, because nothing marks the table
-			// as served.
 			scriptContadorVasos.vasos -= 1;
 		}
 		
-		if (infoCollider.gameObject.tag == "Mesa2")
+		if (infoCollider.gameObject.tag == "Mesa2" && GameObject.Find (nombreVasoDestruir2) != null)
 		{
 			Destroy (GameObject.Find (nombreVasoDestruir2));
 			scriptContadorVasos.vasos -= 1;
 		}
 		
-		if (infoCollider.gameObject.tag == "Mesa3")
+		if (infoCollider.gameObject.tag == "Mesa3" && GameObject.Find (nombreVasoDestruir3) != null)
 		{
 			Destroy (GameObject.Find (nombreVasoDestruir3));
 			scriptContadorVasos.vasos -= 1;
 		}
 		
-		if (infoCollider.gameObject.tag == "Mesa4")
+		if (infoCollider.gameObject.tag == "Mesa4" && GameObject.Find (nombreVasoDestruir4) != null)
 		{
 			Destroy (GameObject.Find (nombreVasoDestruir4));
 			scriptContadorVasos.vasos -= 1;
 		}
 		
-		if (infoCollider.gameObject.tag == "Mesa5")
+		if (infoCollider.gameObject.tag == "Mesa5" && GameObject.Find (nombreVasoDestruir5) != null)
 		{
 			Destroy (GameObject.Find (nombreVasoDestruir5));
 			scriptContadorVasos.vasos -= 1;
 		}
 		
-		if (infoCollider.gameObject.tag == "Mesa6")
+		if (infoCollider.gameObject.tag == "Mesa6" && GameObject.Find (nombreVasoDestruir6) != null)
 		{
 			Destroy (GameObject.Find (nombreVasoDestruir6));
 			scriptContadorVasos.vasos -= 1;

@@ -187,6 +187,8 @@ public class Trabajos : Partida
 		Mover("Bandeja", 0, 1.5f, 12);
 		Assert.Null(GameObject.Find("Vaso 1"));
 		Assert.NotNull(GameObject.Find("Vaso 2"));
+		Mover("Bandeja", 0, 1.5f, 9);
+		Mover("Bandeja", 0, 1.5f, 12);
 		Frames(1);
 		Assert.False(Script<MenuVictoria>("Elementos de pantalla").enabled);
 		Mover("Bandeja", 0, 1.5f, 18);
