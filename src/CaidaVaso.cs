@@ -27,8 +27,8 @@ public class CaidaVaso : MonoBehaviour
 		
 		if (infotrigger.transform.tag == "MesaCollider")
 		{
-			// The instance is never referenced again. objetoSonido2 plays its own sound.
-			GameObject objeto4 = (GameObject)Instantiate
+			// objetoSonido2 plays its own sound.
+			Instantiate
 				(objetoSonido2, transform.position, 
 				 transform.rotation);
 			

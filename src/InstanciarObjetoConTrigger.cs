@@ -14,7 +14,7 @@ public class InstanciarObjetoConTrigger : MonoBehaviour
 		
 		if (infoTrigger.transform.tag == "Bandeja")
 		{
-		GameObject objectoEnPosicion = (GameObject)Instantiate (objeto, posicion.position, posicion.rotation);
+		Instantiate (objeto, posicion.position, posicion.rotation);
 		// Destroys the trigger's own object, so re-entering the area never spawns a duplicate.
 		Destroy (gameObject);
 		}
